@@ -1,0 +1,68 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace FFFilterGUI.Tests
+{
+    public class MainFormTests : IDisposable
+    {
+        private readonly FFFMainForm form;
+        private readonly ListBox files;
+
+        public MainFormTests()
+        {
+            // Each test starts as a first run: no settings file and no templates.
+            foreach (String file in Directory.GetFiles(Settings.getStoragePath(), "*.fffilter"))
+                File.Delete(file);
+            File.Delete(Path.Combine(Settings.getStoragePath(), "settings.xml"));
+
+            form = new FFFMainForm();
+            form.Show();
+            files = Private.Get<ListBox>(form, "filesListBox");
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+        }
+
+        private void List(params String[] names)
+        {
+            // One file at a time: several files raise the summary box.
+            foreach (String name in names)
+                Private.Call(form, "insertFiles", new object[] { new String[] { name } });
+        }
+
+        [Fact]
+        public void StartGeneratesAndSelectsDefaultTemplate()
+        {
+            Assert.True(File.Exists(Path.Combine(Settings.getStoragePath(), "Default.fffilter")));
+            Assert.Equal("Default", Private.Get<ComboBox>(form, "templateComboBox").SelectedItem);
+        }
+
+        [Fact]
+        public void ListedDuplicateLocksAllowDuplicatesUntilRemoved()
+        {
+            CheckBox allow = Private.Get<CheckBox>(form, "allowDuplicatesCheckBox");
+            allow.Checked = true;
+            List("a.avi", "b.avi", "a.avi");
+            Assert.Equal(3, files.Items.Count);
+            Assert.False(allow.Enabled);
+
+            files.SetSelected(2, true);
+            Private.Call(form, "removeButton_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "a.avi", "b.avi" }, files.Items.Cast<String>());
+            Assert.True(allow.Enabled);
+        }
+
+        [Fact]
+        public void BinariesPathIsKeptWhenTheWindowCloses()
+        {
+            Private.Get<TextBox>(form, "ffBinariesPathTextBox").Text = @"C:\ffmpeg\bin";
+            form.Close();
+            Assert.Equal(@"C:\ffmpeg\bin", Settings.Load().FFmpegBinariesPath);
+        }
+    }
+}
