@@ -356,7 +356,7 @@ namespace FFFilterGUI
         }
 
         /// <summary>
-        /// Builds the Liquid environment. Its only key is "files", the listing in display order
+        /// Builds the Liquid environment. Its only key is "inputs", the listing in display order
         /// with the intertitle stub replaced by the real intertitle output path. Only the first
         /// occurrence is replaced, which matches the rule that the stub is listed at most once.
         /// </summary>
@@ -367,7 +367,7 @@ namespace FFFilterGUI
             if (intertitleInListingFilesIndex != -1)
                 files[intertitleInListingFilesIndex] = settings.getIntertitleOutput(true);
 
-            return Hash.FromAnonymousObject(new { files });
+            return Hash.FromAnonymousObject(new { inputs = files });
         }
 
         /// <summary>
@@ -409,8 +409,9 @@ namespace FFFilterGUI
             ffmpeg.CreateNoWindow = true;
 
             // The writer is closed before the process starts, so the encoder or Notepad always
-            // sees the complete file.
-            using (StreamWriter filterContent = new StreamWriter(filterFile, false, System.Text.Encoding.Default))
+            // sees the complete file. It has no byte order mark, which FFmpeg would read as part of
+            // the first filter's name.
+            using (StreamWriter filterContent = new StreamWriter(filterFile, false, new System.Text.UTF8Encoding(false)))
             {
                 // Carriage returns are stripped so the filter script has bare newlines, whatever
                 // line endings the template was saved with.

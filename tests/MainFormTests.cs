@@ -58,6 +58,21 @@ namespace FFFilterGUI.Tests
         }
 
         [Fact]
+        public void EncodeRendersTheListingIntoTheFilterScript()
+        {
+            List(@"C:\clips\a.avi", @"C:\clips\b.avi");
+
+            DotLiquid.Hash environment = form.PrepareEnvironmentForTemplate();
+            DotLiquid.Template.RegisterFilter(typeof(TextFilter));
+            Template selected = (Template)Private.Call(form, "TemplateByName", "Default");
+            String script = DotLiquid.Template.Parse(selected.FilterTemplate.Replace("\r", "")).Render(environment);
+
+            Assert.Contains("movie=" + TextFilter.FilterEscape(@"C:\clips\a.avi") + ":s=dv+da [v1] [a1] ;", script);
+            Assert.Contains("movie=" + TextFilter.FilterEscape(@"C:\clips\b.avi") + ":s=dv+da [v2] [a2] ;", script);
+            Assert.Contains("[v1] [a1] [v2] [a2] concat=n=2:v=1:a=1 [v] [a]", script);
+        }
+
+        [Fact]
         public void BinariesPathIsKeptWhenTheWindowCloses()
         {
             Private.Get<TextBox>(form, "ffBinariesPathTextBox").Text = @"C:\ffmpeg\bin";
