@@ -146,7 +146,7 @@ namespace FFFilterGUI
                         Object temp = filesListBox.Items[i];
                         
                         
-                        filesListBox.Items.Remove(temp);
+                        filesListBox.Items.RemoveAt(i);
                         filesListBox.Items.Insert(i - 1, temp);
                         filesListBox.SetSelected(i - 1, true);
                     }
@@ -170,7 +170,7 @@ namespace FFFilterGUI
 
                         Object temp = filesListBox.Items[i];
 
-                        filesListBox.Items.Remove(temp);
+                        filesListBox.Items.RemoveAt(i);
                         filesListBox.Items.Insert(i + 1, temp);
                         filesListBox.SetSelected(i + 1, true);
                     }

@@ -58,6 +58,22 @@ namespace FFFilterGUI.Tests
         }
 
         [Fact]
+        public void MoveUpAndDownMoveTheSelectedDuplicate()
+        {
+            Private.Get<CheckBox>(form, "allowDuplicatesCheckBox").Checked = true;
+            List("a", "b", "a");
+            files.SetSelected(2, true);
+            Private.Call(form, "moveUpButton_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "a", "a", "b" }, files.Items.Cast<String>());
+
+            files.Items.Clear();
+            List("x", "y", "x", "z");
+            files.SetSelected(2, true);
+            Private.Call(form, "moveDownButton_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "x", "y", "z", "x" }, files.Items.Cast<String>());
+        }
+
+        [Fact]
         public void EncodeRendersTheListingIntoTheFilterScript()
         {
             List(@"C:\clips\a.avi", @"C:\clips\b.avi");
