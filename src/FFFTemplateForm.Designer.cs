@@ -160,6 +160,7 @@ namespace FFFilterGUI {
             this.txtFilterTemplate.Name = "txtFilterTemplate";
             this.txtFilterTemplate.Size = new System.Drawing.Size(663, 240);
             this.txtFilterTemplate.TabIndex = 0;
+            this.txtFilterTemplate.TextChanged += new System.EventHandler(this.textControl_TextChanged);
             // 
             // FFFTemplateForm
             // 

@@ -101,8 +101,7 @@ namespace FFFilterGUI {
         #endregion
 
         /// <summary>
-        /// Any edit in the switches or mapping box makes Undo available. The filter box has no
-        /// handler, so edits there alone do not enable it.
+        /// Any edit in the switches, mapping or filter box makes Undo available.
         /// </summary>
         private void textControl_TextChanged(object sender, EventArgs e) {
             btnUndoChanges.Enabled = true;

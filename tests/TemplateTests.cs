@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace FFFilterGUI.Tests
@@ -24,6 +26,27 @@ namespace FFFilterGUI.Tests
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void EditingTheFilterScriptEnablesUndo()
+        {
+            Template template = new Template();
+            template.FileName = "Default.fffilter";
+            using (Form dialog = (Form)Activator.CreateInstance(typeof(FFFTemplateForm), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { template }, null))
+            {
+                dialog.Show();
+                Button undo = Private.Get<Button>(dialog, "btnUndoChanges");
+                TextBox filter = Private.Get<TextBox>(dialog, "txtFilterTemplate");
+                Assert.False(undo.Enabled);
+
+                filter.Text = "null";
+                Assert.True(undo.Enabled);
+
+                Private.Call(dialog, "btnUndoChanges_Click", undo, EventArgs.Empty);
+                Assert.Equal(template.FilterTemplate, filter.Text);
+                Assert.False(undo.Enabled);
             }
         }
 
