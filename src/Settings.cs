@@ -115,7 +115,11 @@ namespace FFFilterGUI {
 
         public static string getStoragePath() {
             if(MachineInstall) {
-                throw new NotImplementedException("I have yet to figure out where to store setting stuff, sorry.");
+                // A machine-wide installation folder may not be writable, so settings and
+                // templates live in the user's own application data folder.
+                string userDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "FFFilterGUI");
+                Directory.CreateDirectory(userDirectory);
+                return userDirectory;
             }
             // Without the marker, settings and templates live in the installation directory
             // itself.
