@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -86,6 +87,30 @@ namespace FFFilterGUI.Tests
             Assert.Contains("movie=" + TextFilter.FilterEscape(@"C:\clips\a.avi") + ":s=dv+da [v1] [a1] ;", script);
             Assert.Contains("movie=" + TextFilter.FilterEscape(@"C:\clips\b.avi") + ":s=dv+da [v2] [a2] ;", script);
             Assert.Contains("[v1] [a1] [v2] [a2] concat=n=2:v=1:a=1 [v] [a]", script);
+        }
+
+        [Fact]
+        public void IntertitleIsListedOnceAndEncodedAsTheToolsOutput()
+        {
+            String folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            String output = Path.Combine(folder, "tmp_intertitle.avi");
+            File.WriteAllText(output, "");
+            try
+            {
+                Settings settings = Private.Get<Settings>(form, "settings");
+                settings.IntertitlePath = folder;
+                List("a.avi");
+                Private.Call(form, "insertIntertitleButton_Click", null, EventArgs.Empty);
+                Private.Call(form, "insertIntertitleButton_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { settings.IntertitleStub, "a.avi" }, files.Items.Cast<String>());
+
+                Assert.Equal(new[] { output, "a.avi" }, (List<String>)form.PrepareEnvironmentForTemplate()["inputs"]);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]
