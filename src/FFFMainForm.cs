@@ -136,7 +136,7 @@ namespace FFFilterGUI
             // neighbour above has just left. With items 1 and 2 selected, 1 moves to 0 and then 2
             // moves to 1. The stub is pinned at the top, so the whole move stops at the first item
             // that is the stub or sits next to it.
-            if (indices.Length > 0 && indices[0] > 0)
+            if (!keepSortedCheckBox.Checked && indices.Length > 0 && indices[0] > 0)
                 for (int i = 0; i < filesListBox.Items.Count; i++)
                     if (indices.Contains(i))
                     {
@@ -161,7 +161,7 @@ namespace FFFilterGUI
             int[] indices = filesListBox.SelectedIndices.Cast<int>().ToArray<int>();
             // This is the mirror of move up and runs bottom to top for the same reason. If the
             // stub is involved, the move stops, which leaves the items already moved in place.
-            if (indices.Length > 0 && indices[indices.Length - 1] < filesListBox.Items.Count - 1)
+            if (!keepSortedCheckBox.Checked && indices.Length > 0 && indices[indices.Length - 1] < filesListBox.Items.Count - 1)
                 for (int i = filesListBox.Items.Count - 1; i > -1; i--)
                     if (indices.Contains(i))
                     {
@@ -262,8 +262,8 @@ namespace FFFilterGUI
 
         /// <summary>
         /// Fills the combo from the template files on disk, creating the default if none exist. It
-        /// then selects the requested name, falling back to the default name. An unknown name gives
-        /// an index of -1, which leaves nothing selected.
+        /// then selects the requested name, falling back to the default name and then to the first
+        /// template listed.
         /// </summary>
         private void loadTemplateList(String defaultTemplate)
         {
@@ -285,7 +285,7 @@ namespace FFFilterGUI
                     defaultTemplate = defaultTemplateName;
 
                 int which = templateComboBox.Items.IndexOf(defaultTemplate);
-                templateComboBox.SelectedIndex = which;
+                templateComboBox.SelectedIndex = Math.Max(which, 0);
             }
             catch (Exception e)
             {
@@ -443,6 +443,10 @@ namespace FFFilterGUI
                 ff.WaitForExit();
                 int exitCode = ff.ExitCode;
             }
+            // The encoder's filter script is of no use once it is done; the one shown in Notepad
+            // is kept.
+            if (!debugMessagePlz)
+                File.Delete(filterFile);
         }
 
         private void ffBinariesPathTextBox_TextChanged(object sender, EventArgs e)
@@ -459,7 +463,8 @@ namespace FFFilterGUI
 
         private void filesListBox_DoubleClick(object sender, EventArgs e)
         {
-            if (filesListBox.SelectedItem != null)
+            // The intertitle stub names no file, so it has nothing to open.
+            if (filesListBox.SelectedItem != null && (String)filesListBox.SelectedItem != settings.IntertitleStub)
                 Process.Start((String)filesListBox.SelectedItem);
         }
 

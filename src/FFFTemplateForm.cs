@@ -38,6 +38,7 @@ namespace FFFilterGUI {
             // object keeps its original values.
             var form = new FFFTemplateForm(t);
             var result = form.ShowDialog(owner);
+            form.Dispose();
             if (result == DialogResult.OK) {
                 // FormClosed has already run CommitToTemplate by the time ShowDialog returns, so
                 // this writes the edited values.

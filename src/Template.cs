@@ -19,7 +19,7 @@ namespace FFFilterGUI
         // default Template
         public Template() {
             // some nice default values for a template
-            CommandLine = "-y -filter_complex_script \"{{filterfile}}\" {{mapping}} -c:a libfdk_aac -c:v libx264 -preset slow -crf 19 -pix_fmt yuv420p {{output}}";
+            CommandLine = "-y -filter_complex_script \"{{filterfile}}\" {{mapping}} -c:a libfdk_aac -c:v libx264 -preset slow -crf 19 -pix_fmt yuv420p \"{{output}}\"";
             StreamMapping = "-map \"[v]\" -map \"[a]\"";
             // The default filter opens each input as a movie source with labels numbered from 1,
             // then concatenates all of them with n set to the input count.

@@ -34,7 +34,9 @@ namespace FFFilterGUI {
                     case '\v': literal.Append(@"\\v"); break;
 
                     default:
-                        if (c >= ' ' && c <= '~')
+                        // FFmpeg's parser has no \u escape, so letters beyond ASCII are kept as they
+                        // are and reach it in the UTF-8 filter script.
+                        if ((c >= ' ' && c <= '~') || c > '\x7f')
                             literal.Append(c);
                         else
                             literal.Append(@"\\u" + ((int)c).ToString("x4"));

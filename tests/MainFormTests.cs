@@ -41,6 +41,14 @@ namespace FFFilterGUI.Tests
         {
             Assert.True(File.Exists(Path.Combine(Settings.getStoragePath(), "Default.fffilter")));
             Assert.Equal("Default", Private.Get<ComboBox>(form, "templateComboBox").SelectedItem);
+
+            // Without a Default template, the one there is gets selected.
+            File.Move(Path.Combine(Settings.getStoragePath(), "Default.fffilter"), Path.Combine(Settings.getStoragePath(), "Other.fffilter"));
+            using (FFFMainForm other = new FFFMainForm())
+            {
+                other.Show();
+                Assert.Equal("Other", Private.Get<ComboBox>(other, "templateComboBox").SelectedItem);
+            }
         }
 
         [Fact]
@@ -87,6 +95,9 @@ namespace FFFilterGUI.Tests
             Assert.Contains("movie=" + TextFilter.FilterEscape(@"C:\clips\a.avi") + ":s=dv+da [v1] [a1] ;", script);
             Assert.Contains("movie=" + TextFilter.FilterEscape(@"C:\clips\b.avi") + ":s=dv+da [v2] [a2] ;", script);
             Assert.Contains("[v1] [a1] [v2] [a2] concat=n=2:v=1:a=1 [v] [a]", script);
+
+            environment.Add("output", "my clips.mp4");
+            Assert.EndsWith(" \"my clips.mp4\"", DotLiquid.Template.Parse(selected.CommandLine).Render(environment));
         }
 
         [Fact]
@@ -106,6 +117,10 @@ namespace FFFilterGUI.Tests
                 Assert.Equal(new[] { settings.IntertitleStub, "a.avi" }, files.Items.Cast<String>());
 
                 Assert.Equal(new[] { output, "a.avi" }, (List<String>)form.PrepareEnvironmentForTemplate()["inputs"]);
+
+                // The stub names no file, so a double-click on it opens nothing.
+                files.SetSelected(0, true);
+                Private.Call(form, "filesListBox_DoubleClick", null, EventArgs.Empty);
             }
             finally
             {

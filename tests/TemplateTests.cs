@@ -54,6 +54,7 @@ namespace FFFilterGUI.Tests
         public void FilterEscapeEscapesWindowsPaths()
         {
             Assert.Equal(@"C\\:\\\\clips\\\\it\\'s \\""new\\"".avi", TextFilter.FilterEscape(@"C:\clips\it's ""new"".avi"));
+            Assert.Equal("caf\u00e9.avi", TextFilter.FilterEscape("caf\u00e9.avi"));
         }
     }
 }
