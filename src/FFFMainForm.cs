@@ -53,7 +53,6 @@ namespace FFFilterGUI
 
         private void updateIntertitleControls()
         {
-            bool outputExists = File.Exists(settings.IntertitleOutputFile);
             createIntertitleButton.Enabled = (settings.getIntertitleTool(false) != null);
             // Inserting is offered only when an intertitle output exists and the stub is not
             // already listed, so the stub appears at most once, at index 0.
@@ -436,12 +435,10 @@ namespace FFFilterGUI
                 ffmpeg.Arguments = filterFile;
             }
 
-            // Waits for the encoder to exit and blocks the form meanwhile. The exit code is read
-            // but never acted on.
+            // Waits for the encoder to exit and blocks the form meanwhile.
             using (Process ff = Process.Start(ffmpeg))
             {
                 ff.WaitForExit();
-                int exitCode = ff.ExitCode;
             }
             // The encoder's filter script is of no use once it is done; the one shown in Notepad
             // is kept.
@@ -483,7 +480,6 @@ namespace FFFilterGUI
             using (Process tool = Process.Start(intertitleTool))
             {
                 tool.WaitForExit();
-                int exitCode = tool.ExitCode;
             }
 
             insertIntertitleButton_Click(this, e);
